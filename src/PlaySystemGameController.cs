@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class PlaySystemGameController : PlaySystemGameControllerBase
+{
+	public override void InitializePlaySystemGame(PlaySystemGameViewModel playSystemGame)
+	{
+	}
+	
+	/// <summary>
+	/// Resets time scale to 1 so a scene restarted from a paused state does not stay frozen.
+	/// </summary>
+	public override void RestartScene(PlaySystemGameViewModel playSystemGame)
+	{
+		base.RestartScene(playSystemGame);
+		Time.timeScale = 1;
+	}
+}
