@@ -14,6 +14,8 @@ public class DamageSkillsViewModelBase : ViewModel {
 
     protected CommandWithSender<DamageSkillsViewModel> _Next;    
 
+    protected CommandWithSender<DamageSkillsViewModel> _Command;    
+
     public DamageSkillsViewModelBase(DamageSkillsControllerBase controller, bool initialize = true) : 
             base(controller, initialize) {
     }

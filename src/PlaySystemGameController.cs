@@ -7,11 +7,19 @@ public class PlaySystemGameController : PlaySystemGameControllerBase
 	}
 	
 	/// <summary>
-	/// Resets time scale to 1 so a scene restarted from a paused state does not stay frozen.
+	/// Resets time scale to 1 so a scene restarted from a paused state does not stay frozen, then
+	/// loads the scene again.
 	/// </summary>
 	public override void RestartScene(PlaySystemGameViewModel playSystemGame)
 	{
 		base.RestartScene(playSystemGame);
 		Time.timeScale = 1;
+		Application.LoadLevel(Application.loadedLevelName);
+	}
+
+	public override void BackToMenu(PlaySystemGameViewModel playSystemGame)
+	{
+		base.BackToMenu(playSystemGame);
+		Application.LoadLevel("Menu");
 	}
 }

@@ -1,0 +1,9 @@
+/// <summary>
+/// Has no members beyond its generated base.
+/// </summary>
+public class PurpleBulletView : PurpleBulletViewViewBase
+{
+	public PurpleBulletView ()
+	{
+	}
+}

@@ -1,0 +1,6 @@
+public class RPGGunController : RPGGunControllerBase
+{
+    public override void InitializeRPGGun(RPGGunViewModel rPGGun)
+    {
+    }
+}
