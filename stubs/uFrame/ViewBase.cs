@@ -130,12 +130,14 @@ public abstract class ViewBase : MonoBehaviour
         return InstantiateView(type.Substring(0, type.Length - "ViewModel".Length), model);
     }
 
+    /// <summary>The model is handed to the new view and takes the prefab's inspector values.</summary>
     public ViewBase InstantiateView(string prefabName, ViewModel model)
     {
         var prefab = (GameObject)Resources.Load(prefabName);
         var go = (GameObject)Instantiate(prefab, transform.position, Quaternion.identity);
         var view = go.GetComponent<ViewBase>();
         view.ViewModelObject = model;
+        view.InitializeViewModel(model);
         return view;
     }
 
