@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class AudioController
 {
-    private static readonly Dictionary<string, float> volumes = new Dictionary<string, float>();
+    internal static readonly Dictionary<string, float> volumes = new Dictionary<string, float>();
     public static readonly List<string> Played = new List<string>();
 
     public static void Play(string audioID)

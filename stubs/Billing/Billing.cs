@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class GameBillingManagerExample
 {
-    public static bool IsInited { get; private set; }
+    public static bool IsInited { get; internal set; }
 
     public static void init()
     {

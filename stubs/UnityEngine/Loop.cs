@@ -60,6 +60,8 @@ namespace UnityEngine
             Application.loadedLevelName = "";
             GameManager.Reset();
             AudioController.Played.Clear();
+            AudioController.volumes.Clear();
+            GameBillingManagerExample.IsInited = false;
             GoogleAnalytics.Client.Hits.Clear();
             CoinsPurchaseController.Requests.Clear();
             CoinsPurchaseController.Purchased.Clear();
