@@ -6,4 +6,14 @@ public class DamageSkillsController : DamageSkillsControllerBase
 	public override void InitializeDamageSkills(DamageSkillsViewModel damageSkills)
 	{
 	}
+
+	public override void UpdateDamage(DamageSkillsViewModel damageSkills, float arg)
+	{
+		damageSkills.Damage += arg;
+	}
+
+	public override void UpdateAOE(DamageSkillsViewModel damageSkills, float arg)
+	{
+		damageSkills.Range += arg;
+	}
 }
