@@ -4,9 +4,6 @@ using Xunit;
 
 public class MenuTests : GameTest
 {
-    // The game has no concrete upgrade or prize view; these stand in for the designer's, overriding nothing.
-    private class UpgradeView : UpgradeViewBase { }
-    private class PrizesView : PrizesViewBase { }
 
     private class MapMenuView : MapMenuViewViewBase
     {
