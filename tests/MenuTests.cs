@@ -4,7 +4,6 @@ using Xunit;
 
 public class MenuTests : GameTest
 {
-
     private class MapMenuView : MapMenuViewViewBase
     {
         public string Hooks = "";

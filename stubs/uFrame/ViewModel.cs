@@ -56,11 +56,6 @@ public class ViewModel
     {
         get { var list = new List<ViewModelCommandInfo>(); FillCommands(list); return list; }
     }
-
-    public override string ToString()
-    {
-        return GetType().Name + " { " + string.Join(", ", Properties.Select(p => p.Property.PropertyName + " = " + p.Property.ObjectValue)) + " }";
-    }
 }
 
 /// <summary>What every P&lt;T&gt; shows without its type.</summary>
