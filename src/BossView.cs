@@ -135,7 +135,7 @@ public class BossView : BossViewViewBase
 		animator.enabled = false;
 		// Cancels the pending end of the current move; StopMove assigns it again when the boss
 		// resumes.
-		timerStop.Dispose ();
+		timerStop?.Dispose ();
 		// Zero speed freezes the translation interval without disposing it.
 		speed = 0;
 		tickStop = DateTime.Now.Ticks;

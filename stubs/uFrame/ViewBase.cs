@@ -123,7 +123,10 @@ public abstract class ViewBase : MonoBehaviour
         return AddBinding(property.Subscribe(changed));
     }
 
-    /// <summary>Makes a view from the prefab named after the element ("EnemyViewModel" uses "Enemy").</summary>
+    /// <summary>
+    /// Makes a view from the prefab named after the element ("EnemyViewModel" uses "Enemy"); the
+    /// handed-in model is seeded with the prefab's inspector values.
+    /// </summary>
     public ViewBase InstantiateView(ViewModel model)
     {
         string type = model.GetType().Name;
@@ -136,6 +139,7 @@ public abstract class ViewBase : MonoBehaviour
         var go = (GameObject)Instantiate(prefab, transform.position, Quaternion.identity);
         var view = go.GetComponent<ViewBase>();
         view.ViewModelObject = model;
+        view.InitializeViewModel(model);
         return view;
     }
 
