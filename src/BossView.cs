@@ -228,7 +228,7 @@ public class BossView : BossViewViewBase
 		base.ShouldCreateEnemyWaveChanged (value);
 
 		if (value) {
-			// The index grows before it is used, so the first wave spawned is EnemyWave[1].
+			// Counts the waves; the first wave spawned is EnemyWave[0].
 			numbersCreateEnemyWave = numbersCreateEnemyWave + 1;
 			timeWaitNextAnimationCallTombStone = 5;
 			timeWaitNextAnimationMove = 5;
@@ -245,7 +245,7 @@ public class BossView : BossViewViewBase
 				.Subscribe (_ => {
 				animator.SetTrigger ("CallEnemy");
 				// Each wave is destroyed after TimeDestroyEnemyWave seconds.
-				enemyWave = (GameObject)Instantiate (EnemyWave [numbersCreateEnemyWave], Vector3.zero, Quaternion.identity);
+				enemyWave = (GameObject)Instantiate (EnemyWave [numbersCreateEnemyWave - 1], Vector3.zero, Quaternion.identity);
 				Destroy (enemyWave, TimeDestroyEnemyWave);
 			}).DisposeWith (gameObject);
 		}

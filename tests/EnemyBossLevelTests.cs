@@ -34,13 +34,13 @@ public class EnemyBossLevelTests : GameTest
     private static BossView Boss(float move, float tomb, float wave, float timeMove = 500, int moves = 5, Level level = null)
     {
         var bar = Make<UISlider>("Bar");
-        GameObject stone = Prefab<SpriteRenderer>("Tomb"), enemies = Prefab<SpriteRenderer>("Wave");
+        GameObject stone = Prefab<SpriteRenderer>("Tomb"), enemies = Prefab<SpriteRenderer>("Wave"), later = Prefab<SpriteRenderer>("LaterWave");
         var boss = Make<BossView>("Boss", b =>
         {
             b.gameObject.AddComponent<Animator>();
             b._Health = 100; b._TimeMove = timeMove; b._TimeBossMove = move; b._TimeTombStone = tomb; b._TimeEnemyWave = wave;
             b.NumbersMove = moves; b.HealthBar = bar; b._PlaySystemLevelManager = level;
-            b.TombStonePrefab = stone; b.EnemyWave = new[] { enemies, enemies, enemies }; b.TimeDestroyEnemyWave = 1;
+            b.TombStonePrefab = stone; b.EnemyWave = new[] { enemies, later }; b.TimeDestroyEnemyWave = 1;
         }, 5);
         var kill = Make<BossViewKillAll>("KillAll");
         kill.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(20, 20);
@@ -304,7 +304,6 @@ public class EnemyBossLevelTests : GameTest
         Loop.Frame(0.02f);
         menu.ExecuteGoToPlayScene("Level2");
         Loop.Frame(0.02f);
-        Application.sceneBuilder = null;
         Assert.Equal(new[] { "Play", "Menu", "Level2" }, loaded);
     }
 }

@@ -58,6 +58,7 @@ namespace UnityEngine
             Input.mousePosition = Vector3.zero;
             pendingLevel = null;
             Application.loadedLevelName = "";
+            Application.sceneBuilder = null;
             GameManager.Reset();
             AudioController.Played.Clear();
             AudioController.volumes.Clear();
