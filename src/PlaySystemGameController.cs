@@ -7,8 +7,8 @@ public class PlaySystemGameController : PlaySystemGameControllerBase
 	}
 	
 	/// <summary>
-	/// Resets time scale to 1 so a scene restarted from a paused state does not stay frozen, then
-	/// loads the scene again.
+	/// Resets time scale to 1 so a scene restarted from a paused state does not stay frozen.
+	/// Then the scene loads again.
 	/// </summary>
 	public override void RestartScene(PlaySystemGameViewModel playSystemGame)
 	{
