@@ -1,6 +1,5 @@
 /// <summary>
-/// Empty initializer; the main menu uses only generated base behaviour.
-/// GoToPlayScene loads the scene of that name.
+/// Empty initializer; going to a play scene loads the scene of that name.
 /// </summary>
 public class MainMenuController : MainMenuControllerBase
 {
