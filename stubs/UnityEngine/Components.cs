@@ -226,8 +226,6 @@ namespace UnityEngine
 
         public static void SetFloat(string key, float value) { Set(key, value.ToString("R", CultureInfo.InvariantCulture)); }
 
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
         private static void Set(string key, string value)
         {
             Values[key] = value;

@@ -234,8 +234,6 @@ namespace UnityEngine
             }
         }
 
-        public int childCount { get { return children.Count; } }
-
         public Vector3 position
         {
             get { return _parent == null ? localPosition : _parent.position + _parent.rotation * localPosition; }
@@ -252,8 +250,6 @@ namespace UnityEngine
 
         /// <summary>Moves in the object's own axes, as Unity's default Space.Self does.</summary>
         public void Translate(Vector3 translation) { position = position + rotation * translation; }
-
-        public Transform GetChild(int index) { return children[index]; }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

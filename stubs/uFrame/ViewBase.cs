@@ -41,8 +41,6 @@ public class Container
         return (T)instance;
     }
 
-    public void RegisterInstance<T>(T instance) { instances[typeof(T)] = instance; }
-
     internal void Clear() { instances.Clear(); }
 }
 

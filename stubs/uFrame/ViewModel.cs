@@ -10,7 +10,6 @@ using UnityEngine;
 public class ViewModel
 {
     public string Identifier { get; set; }
-    public Controller Controller { get; private set; }
 
     /// <summary>For a view model read from a stream: its properties exist, it has no controller.</summary>
     public ViewModel()
@@ -21,7 +20,6 @@ public class ViewModel
     /// <summary>Creates the properties, wires the commands to the controller and, when asked, lets the controller initialize it.</summary>
     public ViewModel(Controller controller, bool initialize = true)
     {
-        Controller = controller;
         Bind();
         WireCommands(controller);
         if (initialize) controller.Initialize(this);
@@ -46,16 +44,6 @@ public class ViewModel
     protected virtual void FillProperties(List<ViewModelPropertyInfo> list) { }
 
     protected virtual void FillCommands(List<ViewModelCommandInfo> list) { }
-
-    public List<ViewModelPropertyInfo> Properties
-    {
-        get { var list = new List<ViewModelPropertyInfo>(); FillProperties(list); return list; }
-    }
-
-    public List<ViewModelCommandInfo> Commands
-    {
-        get { var list = new List<ViewModelCommandInfo>(); FillCommands(list); return list; }
-    }
 }
 
 /// <summary>What every P&lt;T&gt; shows without its type.</summary>
@@ -78,11 +66,9 @@ public class P<T> : UniRx.IObservable<T>, UniRx.IObserver<T>, IObservablePropert
 
     public P(ViewModel owner, string propertyName)
     {
-        Owner = owner;
         PropertyName = propertyName;
     }
 
-    public ViewModel Owner { get; private set; }
     public string PropertyName { get; private set; }
     public object ObjectValue { get { return _value; } }
 
@@ -202,28 +188,20 @@ public class CommandWithSenderAndArgument<TSender, TArgument> : Command
     }
 }
 
+/// <summary>What a view model's FillProperties lists; this replacement's inspector and saving do not read it.</summary>
 public class ViewModelPropertyInfo
 {
     public ViewModelPropertyInfo(IObservableProperty property, bool isElementProperty, bool isCollectionProperty, bool isEnum, bool isComputed)
     {
-        Property = property;
-        IsElementProperty = isElementProperty;
     }
-
-    public IObservableProperty Property { get; private set; }
-    public bool IsElementProperty { get; private set; }
 }
 
 public class ViewModelCommandInfo
 {
     public ViewModelCommandInfo(string name, ICommand command)
     {
-        Name = name;
-        Command = command;
     }
 
-    public string Name { get; private set; }
-    public ICommand Command { get; private set; }
     public Type ParameterType { get; set; }
 }
 
