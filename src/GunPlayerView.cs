@@ -15,18 +15,29 @@ public class GunPlayerView : GunPlayerViewViewBase
 	public override void InstantiatePrefabChanged (bool value)
 	{
 		base.InstantiatePrefabChanged (value);
-
-		if (value) {
-			UnityEngine.Object.Instantiate (BulletPrefab, transform.position, transform.rotation);
-		}
+		Shoot (this, BulletPrefab, value);
 	}
 
 	public override void BulletsRemainingChanged (int value)
 	{
 		base.BulletsRemainingChanged (value);
+		ReloadWhenEmpty (this, value);
+	}
 
-		if (value == 0) {
-			ExecuteReload ();
+	/// <summary>
+	/// Shared with the sniper gun view.
+	/// </summary>
+	public static void Shoot (GunViewBase gun, GameObject bulletPrefab, bool pulse)
+	{
+		if (pulse) {
+			UnityEngine.Object.Instantiate (bulletPrefab, gun.transform.position, gun.transform.rotation);
+		}
+	}
+
+	public static void ReloadWhenEmpty (GunViewBase gun, int bulletsRemaining)
+	{
+		if (bulletsRemaining == 0) {
+			gun.ExecuteReload ();
 		}
 	}
 }

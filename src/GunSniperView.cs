@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The sniper gun: spawns its bullet prefab at the gun, turned as the gun is, on each fire pulse, and reloads when
-/// the clip is empty.
+/// The sniper gun: like the player's gun, it spawns its bullet prefab on each fire pulse and
+/// reloads when the clip is empty.
 /// </summary>
 public class GunSniperView : GunSniperViewViewBase
 {
@@ -15,18 +15,12 @@ public class GunSniperView : GunSniperViewViewBase
 	public override void InstantiatePrefabChanged (bool value)
 	{
 		base.InstantiatePrefabChanged (value);
-
-		if (value) {
-			UnityEngine.Object.Instantiate (BulletPrefab, transform.position, transform.rotation);
-		}
+		GunPlayerView.Shoot (this, BulletPrefab, value);
 	}
 
 	public override void BulletsRemainingChanged (int value)
 	{
 		base.BulletsRemainingChanged (value);
-
-		if (value == 0) {
-			ExecuteReload ();
-		}
+		GunPlayerView.ReloadWhenEmpty (this, value);
 	}
 }
