@@ -122,8 +122,7 @@ namespace UnityEngine
 
         private static List<MonoBehaviour> Behaviours(bool enabledOnly)
         {
-            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>())
-                .Where(b => !b.destroyed && (!enabledOnly || b.enabled)).ToList();
+            return Object.FindObjectsOfType<MonoBehaviour>().Where(b => !enabledOnly || b.enabled).ToList();
         }
 
         private static IEnumerable<MonoBehaviour> Running()
@@ -152,17 +151,16 @@ namespace UnityEngine
 
         private static void MoveBodies()
         {
-            foreach (GameObject o in objects.Where(x => x.activeInHierarchy).ToList())
+            foreach (Rigidbody2D body in Object.FindObjectsOfType<Rigidbody2D>())
             {
-                var body = o.GetComponent<Rigidbody2D>();
-                if (body != null) o.transform.position = o.transform.position + (Vector3)(body.velocity * Time.fixedDeltaTime);
+                body.transform.position = body.transform.position + (Vector3)(body.velocity * Time.fixedDeltaTime);
             }
         }
 
         /// <summary>Each new overlap of two enabled colliders sends OnTriggerEnter2D to both objects.</summary>
         private static void Triggers()
         {
-            var colliders = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider2D>()).Where(c => c.enabled && !c.destroyed).ToList();
+            var colliders = Object.FindObjectsOfType<Collider2D>().Where(c => c.enabled).ToList();
             var now = new HashSet<Tuple<Collider2D, Collider2D>>();
             for (int i = 0; i < colliders.Count; i++)
             {
@@ -174,17 +172,19 @@ namespace UnityEngine
             }
             foreach (var pair in now.Where(p => !overlapping.Contains(p)).ToList())
             {
-                foreach (MonoBehaviour m in pair.Item1.gameObject.components.OfType<MonoBehaviour>().ToList())
-                {
-                    if (m.enabled && pair.Item1.gameObject.activeInHierarchy) Send(m, "OnTriggerEnter2D", pair.Item2);
-                }
-                foreach (MonoBehaviour m in pair.Item2.gameObject.components.OfType<MonoBehaviour>().ToList())
-                {
-                    if (m.enabled && pair.Item2.gameObject.activeInHierarchy) Send(m, "OnTriggerEnter2D", pair.Item1);
-                }
+                Enter(pair.Item1, pair.Item2);
+                Enter(pair.Item2, pair.Item1);
             }
             overlapping.Clear();
             overlapping.UnionWith(now);
+        }
+
+        private static void Enter(Collider2D self, Collider2D other)
+        {
+            foreach (MonoBehaviour m in self.gameObject.components.OfType<MonoBehaviour>().ToList())
+            {
+                if (m.enabled && self.gameObject.activeInHierarchy) Send(m, "OnTriggerEnter2D", other);
+            }
         }
 
         private class Timer : IDisposable
