@@ -10,13 +10,13 @@ public class PrizesController : PrizesControllerBase
 
     private void Claim(string prize, int money, int diamonds)
     {
-        if (ZombieSaveGame.InstancePrizes["Prizes" + prize] < 0)
+        if (ZombieSaveGame.InstancePrizes[prize] < 0)
         {
             return;
         }
         ZombieSaveGame.Money += money;
         ZombieSaveGame.Diamonds += diamonds;
-        ZombieSaveGame.InstancePrizes["Prizes" + prize] = -1;
+        ZombieSaveGame.InstancePrizes[prize] = -1;
     }
 
     public override void cmdZomHunter(PrizesViewModel prizes)

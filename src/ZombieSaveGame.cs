@@ -94,18 +94,18 @@ public class ZombieSaveGame
     }
 
     /// <summary>
-    /// Prize counters, by prize name with the "Prizes" prefix: PrizesBomberMan, PrizesRocky...
+    /// Prize counters, by prize name: BomberMan, Rocky...
     /// </summary>
     public class PrizesSave : ZombieSaveGame
     {
-        public PrizesSave() : base("")
+        public PrizesSave() : base("Prizes")
         {
         }
 
         public int PrizesBomberMan
         {
-            get { return this["PrizesBomberMan"]; }
-            set { this["PrizesBomberMan"] = value; }
+            get { return this["BomberMan"]; }
+            set { this["BomberMan"] = value; }
         }
     }
 }
