@@ -66,7 +66,9 @@ public static class Scenes
         tombStone._ShouldCreateEnemy = true;
         tombStone._Cooldown = 4000;
         Prefab(tombStone);
-        var waves = new GameObject[4];
+        // The boss calls a wave every TimeEnemyWave ms: one prefab for each call in the level's time.
+        const float timeToPassLevel = 60000, timeEnemyWave = 11000;
+        var waves = new GameObject[(int)Math.Ceiling(timeToPassLevel / timeEnemyWave)];
         for (int i = 0; i < waves.Length; i++)
         {
             var wave = Add<SpawnWaveView>("EnemyWave" + i);
@@ -84,7 +86,7 @@ public static class Scenes
 
         // The level, the player and the game.
         var level = Add<LevelView>("LevelManager");
-        level._TimeToPassLevel = 60000;
+        level._TimeToPassLevel = timeToPassLevel;
         level._Level = 1;
         level._BonusMoney = 100;
         var player = Add<PlayerViewViewBase>("Player");
@@ -137,7 +139,7 @@ public static class Scenes
         boss._Health = 5000;
         boss._TimeBossMove = 5000;
         boss._TimeTombStone = 8000;
-        boss._TimeEnemyWave = 11000;
+        boss._TimeEnemyWave = timeEnemyWave;
         boss._TimeMove = 1500;
         boss._PlaySystemLevelManager = level;
 
