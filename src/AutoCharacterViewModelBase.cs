@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 
-[DiagramInfo("ZombieRising")]
 public class AutoCharacterViewModelBase : ViewModel {
 
     public P<bool> _FireRateStateProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class BombViewModelBase : DamageSkillsViewModel {
 
     public P<float> _TimeActiveProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class BossViewModelBase : DamageadbleViewModel {
 
     public P<float> _DelayMoveProperty;

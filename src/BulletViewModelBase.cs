@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class BulletViewModelBase : DamageadbleViewModel {
 
     public P<int> _VelocityProperty;

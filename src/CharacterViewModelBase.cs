@@ -1,6 +1,5 @@
 using UniRx;
 
-[DiagramInfo("ZombieRising")]
 public class CharacterViewModelBase : ViewModel {
 
     public P<GunViewModel> _GunProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class DamageadbleViewModelBase : ViewModel {
 
     public P<float> _HealthProperty;

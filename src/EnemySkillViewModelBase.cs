@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class EnemySkillViewModelBase : ViewModel {
 
     public P<float> _AOEProperty;

@@ -1,6 +1,5 @@
 using UniRx;
 
-[DiagramInfo("ZombieRising")]
 public class EnemyViewModelBase : DamageadbleViewModel {
 
     public P<float> _SpeedProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class GunViewModelBase : ViewModel {
 
     public P<float> _FireRateProperty;

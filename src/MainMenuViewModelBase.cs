@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class MainMenuViewModelBase : ViewModel {
 
     public P<TutorialViewModel> _TutorialProperty;

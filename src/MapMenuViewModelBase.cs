@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class MapMenuViewModelBase : ViewModel {
 
     public P<TeamInfoViewModel> _TeamInfoProperty;

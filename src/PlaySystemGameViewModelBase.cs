@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class PlaySystemGameViewModelBase : ViewModel {
 
     public P<SpawnWaveViewModel> _SpawnProperty;

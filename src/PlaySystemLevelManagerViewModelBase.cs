@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class PlaySystemLevelManagerViewModelBase : ViewModel {
 
     public P<float> _TimeToPassLevelProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class PlaySystemTutorialFirstArmyViewModelBase : ViewModel {
 
     public PlaySystemTutorialFirstArmyViewModelBase(PlaySystemTutorialFirstArmyControllerBase controller, bool initialize = true) : 

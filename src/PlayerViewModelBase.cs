@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class PlayerViewModelBase : DamageadbleViewModel {
 
     public P<PlaySystemLevelManagerViewModel> _UpdateHealthProperty;

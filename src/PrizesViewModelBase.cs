@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class PrizesViewModelBase : ViewModel {
 
     public P<int> _MoneyZomHunterProperty;

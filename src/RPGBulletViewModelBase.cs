@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class RPGBulletViewModelBase : ViewModel {
 
     public P<float> _VelocityProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class RPGGunViewModelBase : GunViewModel {
 
     public P<bool> _FireStateRPGProperty;

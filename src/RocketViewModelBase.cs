@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class RocketViewModelBase : DamageSkillsViewModel {
 
     public P<int> _NumbersRocketProperty;

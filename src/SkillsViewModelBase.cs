@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class SkillsViewModelBase : ViewModel {
 
     public P<float> _CooldownTimeProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class SpawnWaveViewModelBase : ViewModel {
 
     public P<string> _ZombieNameProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class StopTimeViewModelBase : ViewModel {
 
     public P<float> _TimeDurationProperty;

@@ -1,6 +1,5 @@
 using UniRx;
 
-[DiagramInfo("ZombieRising")]
 public class TeamInfoViewModelBase : ViewModel {
 
     public P<CharacterIntention> _CharacterIntentionProperty;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class TombStoneViewModelBase : DamageadbleViewModel {
 
     public P<float> _LifeTimeProperty;

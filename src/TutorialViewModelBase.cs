@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class TutorialViewModelBase : ViewModel {
 
     protected CommandWithSender<TutorialViewModel> _Command;

@@ -1,6 +1,5 @@
 using System;
 
-[DiagramInfo("ZombieRising")]
 public class UpgradeViewModelBase : ViewModel {
 
     public P<UpgradeIntention> _UpgradeIntentionProperty;
