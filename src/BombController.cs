@@ -3,21 +3,21 @@
 /// </summary>
 public class BombController : BombControllerBase
 {
-    public override void InitializeBomb(BombViewModel bomb)
-    {
-    }
+	public override void InitializeBomb(BombViewModel bomb)
+	{
+	}
 
-    public override void cmdTimeActive(BombViewModel bomb, float arg)
-    {
-        base.cmdTimeActive(bomb, arg);
+	public override void cmdTimeActive(BombViewModel bomb, float arg)
+	{
+		base.cmdTimeActive(bomb, arg);
 
-        bomb.TimeActive = arg;
-    }
+		bomb.TimeActive = arg;
+	}
 
-    public override void cmdTimeStun(BombViewModel bomb, float arg)
-    {
-        base.cmdTimeStun(bomb, arg);
+	public override void cmdTimeStun(BombViewModel bomb, float arg)
+	{
+		base.cmdTimeStun(bomb, arg);
 
-        bomb.TimeStun = arg;
-    }
+		bomb.TimeStun = arg;
+	}
 }

@@ -3,21 +3,21 @@
 /// </summary>
 public class CharacterController : CharacterControllerBase
 {
-    public override void InitializeCharacter(CharacterViewModel character)
-    {
-    }
+	public override void InitializeCharacter(CharacterViewModel character)
+	{
+	}
 
-    public override void Fire(CharacterViewModel character)
-    {
-        base.Fire(character);
+	public override void Fire(CharacterViewModel character)
+	{
+		base.Fire(character);
 
-        character.Gun.Fire.Execute();
-    }
+		character.Gun.Fire.Execute();
+	}
 
-    public override void Reload(CharacterViewModel character)
-    {
-        base.Reload(character);
+	public override void Reload(CharacterViewModel character)
+	{
+		base.Reload(character);
 
-        character.Gun.Reload.Execute();
-    }
+		character.Gun.Reload.Execute();
+	}
 }

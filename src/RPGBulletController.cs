@@ -1,6 +1,6 @@
 public class RPGBulletController : RPGBulletControllerBase
 {
-    public override void InitializeRPGBullet(RPGBulletViewModel rPGBullet)
-    {
-    }
+	public override void InitializeRPGBullet(RPGBulletViewModel rPGBullet)
+	{
+	}
 }

@@ -1,6 +1,6 @@
 public class RPGGunController : RPGGunControllerBase
 {
-    public override void InitializeRPGGun(RPGGunViewModel rPGGun)
-    {
-    }
+	public override void InitializeRPGGun(RPGGunViewModel rPGGun)
+	{
+	}
 }

@@ -1,6 +1,6 @@
 public class RocketController : RocketControllerBase
 {
-    public override void InitializeRocket(RocketViewModel rocket)
-    {
-    }
+	public override void InitializeRocket(RocketViewModel rocket)
+	{
+	}
 }

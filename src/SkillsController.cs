@@ -1,6 +1,6 @@
 public class SkillsController : SkillsControllerBase
 {
-    public override void InitializeSkills(SkillsViewModel skills)
-    {
-    }
+	public override void InitializeSkills(SkillsViewModel skills)
+	{
+	}
 }

@@ -3,21 +3,21 @@
 /// </summary>
 public class StopTimeController : StopTimeControllerBase
 {
-    public override void InitializeStopTime(StopTimeViewModel stopTime)
-    {
-    }
+	public override void InitializeStopTime(StopTimeViewModel stopTime)
+	{
+	}
 
-    public override void Command(StopTimeViewModel stopTime)
-    {
-        base.Command(stopTime);
+	public override void Command(StopTimeViewModel stopTime)
+	{
+		base.Command(stopTime);
 
-        foreach (EnemyView enemy in UnityEngine.Object.FindObjectsOfType<EnemyView>())
-        {
-            enemy.ExecuteStop(stopTime.TimeDuration);
-        }
-        foreach (BossView boss in UnityEngine.Object.FindObjectsOfType<BossView>())
-        {
-            boss.ExecuteStop(stopTime.TimeDuration);
-        }
-    }
+		foreach (EnemyView enemy in UnityEngine.Object.FindObjectsOfType<EnemyView>())
+		{
+			enemy.ExecuteStop(stopTime.TimeDuration);
+		}
+		foreach (BossView boss in UnityEngine.Object.FindObjectsOfType<BossView>())
+		{
+			boss.ExecuteStop(stopTime.TimeDuration);
+		}
+	}
 }

@@ -7,36 +7,36 @@ using UniRx;
 /// </summary>
 public class TombStoneController : TombStoneControllerBase
 {
-    public override void InitializeTombStone(TombStoneViewModel tombStone)
-    {
-        IDisposable spawning = Observable.Interval(TimeSpan.FromMilliseconds(tombStone.Cooldown)).Subscribe(l =>
-        {
-            if (tombStone.ShouldCreateEnemy)
-            {
-                tombStone.CreateEnemy.Execute();
-            }
-        });
-        Observable.Timer(TimeSpan.FromMilliseconds(tombStone.LifeTime)).Subscribe(l =>
-        {
-            spawning.Dispose();
-            tombStone.cmdLifeEnd.Execute();
-        });
-    }
+	public override void InitializeTombStone(TombStoneViewModel tombStone)
+	{
+		IDisposable spawning = Observable.Interval(TimeSpan.FromMilliseconds(tombStone.Cooldown)).Subscribe(l =>
+		{
+			if (tombStone.ShouldCreateEnemy)
+			{
+				tombStone.CreateEnemy.Execute();
+			}
+		});
+		Observable.Timer(TimeSpan.FromMilliseconds(tombStone.LifeTime)).Subscribe(l =>
+		{
+			spawning.Dispose();
+			tombStone.cmdLifeEnd.Execute();
+		});
+	}
 
-    public override void CreateEnemy(TombStoneViewModel tombStone)
-    {
-        base.CreateEnemy(tombStone);
+	public override void CreateEnemy(TombStoneViewModel tombStone)
+	{
+		base.CreateEnemy(tombStone);
 
-        for (int i = 0; i < tombStone.NumbersEnemy; i++)
-        {
-            tombStone.Enemy.Add(new EnemyViewModel(GameManager.Container.Resolve<EnemyController>()));
-        }
-    }
+		for (int i = 0; i < tombStone.NumbersEnemy; i++)
+		{
+			tombStone.Enemy.Add(new EnemyViewModel(GameManager.Container.Resolve<EnemyController>()));
+		}
+	}
 
-    public override void cmdLifeEnd(TombStoneViewModel tombStone)
-    {
-        base.cmdLifeEnd(tombStone);
+	public override void cmdLifeEnd(TombStoneViewModel tombStone)
+	{
+		base.cmdLifeEnd(tombStone);
 
-        tombStone.ShouldCreateEnemy = false;
-    }
+		tombStone.ShouldCreateEnemy = false;
+	}
 }

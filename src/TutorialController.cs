@@ -1,6 +1,6 @@
 public class TutorialController : TutorialControllerBase
 {
-    public override void InitializeTutorial(TutorialViewModel tutorial)
-    {
-    }
+	public override void InitializeTutorial(TutorialViewModel tutorial)
+	{
+	}
 }
