@@ -16,9 +16,8 @@ public class GunController : GunControllerBase
 	{
 		base.Fire(gun);
 		
-		// Firing needs both the fire-rate and reload timeouts elapsed; bullet count is not checked
-		// here.
-		if(gun.FireTimeOutElapsed && gun.TimeReloadOutElapsed)
+		// Firing needs both the fire-rate and reload timeouts elapsed and a bullet in the clip.
+		if(gun.FireTimeOutElapsed && gun.TimeReloadOutElapsed && gun.BulletsRemaining > 0)
 		{
 			Observable.Timer(TimeSpan.FromMilliseconds(100)).Subscribe(l=> 
 			{ 

@@ -5,12 +5,13 @@ public class MapMenuController : MapMenuControllerBase
 	}
 	
 	/// <summary>
-	/// Runs both team info and upgrade checks after the base command, team info first.
+	/// Runs the team info and upgrade checks after the base command, team info first; a child that
+	/// is not linked is skipped.
 	/// </summary>
 	public override void cmdCheckTeamInfoandUpgrade(MapMenuViewModel mapMenu)
 	{
 		base.cmdCheckTeamInfoandUpgrade(mapMenu);
-		mapMenu.TeamInfo.cmdCheckUpdate.Execute();
-		mapMenu.Upgrade.cmdCheckUpdate.Execute();
+		if (mapMenu.TeamInfo != null) mapMenu.TeamInfo.cmdCheckUpdate.Execute();
+		if (mapMenu.Upgrade != null) mapMenu.Upgrade.cmdCheckUpdate.Execute();
 	}
 }

@@ -59,9 +59,8 @@ public class ZombieMuteSetting : MonoBehaviour
     {
         if (_active)
         {
-            // If MusicVolume was never saved, GetFloat returns 0, so music stays silent even when
-            // "on".
-            AudioController.SetCategoryVolume("Music", PlayerPrefs.GetFloat("MusicVolume"));
+            // If MusicVolume was never saved, music plays at full volume.
+            AudioController.SetCategoryVolume("Music", PlayerPrefs.GetFloat("MusicVolume", 1));
             BackgroundMusicButton.spriteName = ActiveBackgroundMusicButtonSpriteName;
             ForegroundMusicButton.spriteName = ActiveForegroundMusicButton;
         }
@@ -80,7 +79,7 @@ public class ZombieMuteSetting : MonoBehaviour
     {
         if (_active)
         {
-            AudioController.SetCategoryVolume("Sound", PlayerPrefs.GetFloat("SoundVolume"));
+            AudioController.SetCategoryVolume("Sound", PlayerPrefs.GetFloat("SoundVolume", 1));
             BackgroundSoundButton.spriteName = ActiveBackgroundSoundButtonSpriteName;
             ForegroundSoundButton.spriteName = ActiveForegroundSoundButton;
         }

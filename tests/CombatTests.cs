@@ -236,6 +236,22 @@ public class CombatTests : GameTest
     }
 
     [Fact]
+    public void GunWhoseViewDoesNotReloadFiresNoMoreThanItsClip()
+    {
+        GunPlayerView gun = Gun();
+        gun._BindBulletsRemaining = false;
+        Loop.Frame(0.02f);
+
+        gun.ExecuteFire();
+        Loop.Run(0.3f);
+        gun.ExecuteFire();
+        Loop.Run(0.3f);
+
+        Assert.Equal(0, gun.Gun.BulletsRemaining);
+        Assert.Equal(1, Made("Bullet"));
+    }
+
+    [Fact]
     public void GunUpdateCommandsAddButBulletsRemainingIsSet()
     {
         GunPlayerView gun = Gun();

@@ -47,6 +47,16 @@ public class HelperTests : GameTest
     }
 
     [Fact]
+    public void FreshInstallPlaysMusicAndSoundAtFullVolume()
+    {
+        Settings<ZombiePlaySoundSetting>();
+        Loop.Frame(0.02f);
+
+        Assert.Equal(1f, AudioController.GetCategoryVolume("Music"));
+        Assert.Equal(1f, AudioController.GetCategoryVolume("Sound"));
+    }
+
+    [Fact]
     public void PlaySceneSettingsApplyTheSavedStateAtStart()
     {
         PlayerPrefs.SetInt("MuteMusic", 0);

@@ -102,6 +102,11 @@ public class MenuTests : GameTest
         Assert.Equal(3f, team.TeamInfo.Damage);
         Assert.Equal(2, upgrade.Upgrade.EnableGameObject);
         Assert.Equal("money diamonds ", menu.Hooks);
+
+        // A map menu with no team info or upgrade linked skips their checks.
+        var lone = Make<MapMenuView>("LoneMapMenu");
+        Loop.Frame(0.02f);
+        lone.ExecutecmdCheckTeamInfoandUpgrade();
     }
 
     [Fact]
