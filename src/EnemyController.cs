@@ -8,21 +8,21 @@ public class EnemyController : EnemyControllerBase
 	public override void InitializeEnemy(EnemyViewModel enemy)
 	{
 		// Skill setup waits 100 ms, so Skill and Cooldown are read after other initialisation has
-		// had time to set them.
-		Observable.Timer(TimeSpan.FromMilliseconds(100)).Subscribe(x =>
+		// had time to set them. Both are bound to the enemy, so they end when it is released.
+		enemy.AddBinding(Observable.Timer(TimeSpan.FromMilliseconds(100)).Subscribe(x =>
 		{
 			if(enemy.Skill)
 			{
 				// Cooldown is in milliseconds; each tick sets SkillState, fires the skill and
 				// clears the state 2500 ms later.
-				Observable.Interval(TimeSpan.FromMilliseconds(enemy.Cooldown)).Subscribe(l =>
+				enemy.AddBinding(Observable.Interval(TimeSpan.FromMilliseconds(enemy.Cooldown)).Subscribe(l =>
 				{
 					enemy.SkillState = true;
 					enemy.EnemySkill.ActiveSkill.Execute();
 					Observable.Timer(TimeSpan.FromMilliseconds(2500)).Subscribe(y => enemy.SkillState = false);			
-				});
+				}));
 			}
-		});
+		}));
 	}
 	
 	public override void Stop(EnemyViewModel enemy, float arg)

@@ -112,6 +112,11 @@ public class EnemyBossLevelTests : GameTest
         EnemyView late = Enemy(0);
         Loop.Run(0.05f);
         Assert.Equal(10f, late.Enemy.Health);
+
+        // A destroyed enemy uses its skill no more.
+        Object.Destroy(enemy.gameObject);
+        Loop.Run(0.1f);
+        Assert.False(skill.EnemySkill.SkillState);
     }
 
     [Fact]

@@ -100,6 +100,7 @@ public abstract class ViewBase : MonoBehaviour
     {
         foreach (IDisposable d in _bindings.ToList()) d.Dispose();
         _bindings.Clear();
+        if (_model != null) _model.Unbind();
     }
 
     public virtual void Bind() { }

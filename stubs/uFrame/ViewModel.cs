@@ -39,7 +39,21 @@ public class ViewModel
         Identifier = stream.DeserializeString("Identifier");
     }
 
-    public virtual void Unbind() { }
+    private readonly List<IDisposable> bindings = new List<IDisposable>();
+
+    /// <summary>Ties a subscription to the model, to be disposed when the model is released.</summary>
+    public IDisposable AddBinding(IDisposable binding)
+    {
+        bindings.Add(binding);
+        return binding;
+    }
+
+    /// <summary>Releases the model: disposes what was tied to it.</summary>
+    public virtual void Unbind()
+    {
+        foreach (IDisposable b in bindings.ToList()) b.Dispose();
+        bindings.Clear();
+    }
 
     protected virtual void FillProperties(List<ViewModelPropertyInfo> list) { }
 
