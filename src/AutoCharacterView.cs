@@ -64,8 +64,8 @@ public class AutoCharacterView : AutoCharacterViewViewBase
 						Observable.Timer (TimeSpan.FromMilliseconds (500)).Subscribe(x => {
 							RotationBody.transform.rotation = Quaternion.Euler (0, 0, 0);
 							
-						});
-					});
+						}).DisposeWith (gameObject);
+					}).DisposeWith (gameObject);
 			}
 		});
 	
@@ -89,7 +89,7 @@ public class AutoCharacterView : AutoCharacterViewViewBase
 				Observable.Timer (TimeSpan.FromMilliseconds (500)).Subscribe(x => {
 					RotationBody.transform.rotation = Quaternion.Euler (0, 0, 0);
 					
-				});
+				}).DisposeWith (gameObject);
 			}
 		});
 	}

@@ -26,6 +26,8 @@ public class BossView : BossViewViewBase
 	private IDisposable intervalMove;
 	private IDisposable timerStop;
 	private double tickStop;
+	private double tickMove;
+	private float moveLeft;
 	private float speed = 1f;
 	private bool moved;
 	private bool moving;
@@ -117,12 +119,12 @@ public class BossView : BossViewViewBase
 				timeMove += time;
 
 				if (moving) {
-					// Shortens the remaining move by the time already spent stopped.
-					StopMove (_TimeMove - time);
+					// Goes on with what is left of the move: its length less the time already moved.
+					StopMove (moveLeft - (float)((tickStop - tickMove) / 10000d));
 				}
-				ExecuteStartBossSkillTombStone (time + timeTombStone);
-				ExecuteStartBossSkillEnemyWave (time + timeEnemyWave);
-				ExecuteStartBossSkillMove (time + timeMove);
+				ExecuteStartBossSkillTombStone (timeTombStone);
+				ExecuteStartBossSkillEnemyWave (timeEnemyWave);
+				ExecuteStartBossSkillMove (timeMove);
 			}).DisposeWith (gameObject);
 		}
 		moved = true;
@@ -191,6 +193,9 @@ public class BossView : BossViewViewBase
 	/// </summary>
 	private void StopMove (float time)
 	{
+		// When this stretch of the move began and how long it was to last, for a stop to cut short.
+		tickMove = DateTime.Now.Ticks;
+		moveLeft = time;
 		timerStop = Observable
 						.Timer (TimeSpan.FromMilliseconds (time))
 						.Subscribe (x => {
@@ -278,7 +283,7 @@ public class BossView : BossViewViewBase
 					// animation starts.
 					UnityEngine.Object.Instantiate (TombStonePrefab, new Vector3 (base.transform.position.x - 3, base.transform.position.y, base.transform.position.z), Quaternion.identity);
 				}).DisposeWith (gameObject);
-			});
+			}).DisposeWith (gameObject);
 		}
 		base.ShouldCreateTombStoneChanged (value);
 

@@ -9,6 +9,8 @@ public class BulletView : BulletViewViewBase
 	private bool checkEffectCrit;
 	private bool miniStun;
 	public float CritChance;
+	// One generator for every bullet, so bullets made in the same moment roll apart.
+	private static readonly System.Random random = new System.Random ();
 
 	public BulletView ()
 	{
@@ -29,7 +31,7 @@ public class BulletView : BulletViewViewBase
 		base.Awake ();
 		
 		ZombieGameConfig zombieGameConfig = ZombieGameConfig.Instance ();
-		System.Random rnd = new System.Random ();
+		System.Random rnd = random;
 
 		ExecuteUpdateDamage (zombieGameConfig.RedDamage);
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -53,6 +54,16 @@ public class EnemyBossLevelTests : GameTest
     private static List<string> Triggers(BossView boss)
     {
         return boss.GetComponent<Animator>().triggers;
+    }
+
+    /// <summary>Runs frames as the wall clock goes, which the boss reads to time its stops and moves.</summary>
+    private static void RunInRealTime(float seconds)
+    {
+        for (float t = 0; t < seconds; t += 0.02f)
+        {
+            Thread.Sleep(20);
+            Loop.Frame(0.02f);
+        }
     }
 
     [Fact]
@@ -199,6 +210,34 @@ public class EnemyBossLevelTests : GameTest
         Assert.Empty(Triggers(boss));
         Loop.Run(1.3f);
         Assert.Equal(new[] { "Move" }, Triggers(boss));
+    }
+
+    [Fact]
+    public void StoppedBossCountsTheStopOnceWhenItResumesItsSkills()
+    {
+        BossView boss = Boss(2000, 0, 0);
+        Loop.Run(0.5f);
+
+        boss.ExecuteStop(400);
+        RunInRealTime(0.42f);
+        Loop.Run(1.3f);
+        Assert.Empty(Triggers(boss));
+        Loop.Run(0.5f);
+        Assert.Equal(new[] { "Move" }, Triggers(boss));
+    }
+
+    [Fact]
+    public void BossStoppedMidMoveMovesOnlyWhatIsLeftOfItsMove()
+    {
+        BossView boss = Boss(1000, 0, 0, 800);
+        Loop.Run(0.98f);
+        RunInRealTime(0.64f);
+        Assert.Equal(new[] { "Move" }, Triggers(boss));
+
+        boss.ExecuteStop(100);
+        RunInRealTime(0.12f);
+        Loop.Run(0.45f);
+        Assert.Equal(new[] { "Move", "Idle" }, Triggers(boss));
     }
 
     [Fact]
