@@ -11,12 +11,10 @@ public class AutoCharacterViewModel : AutoCharacterViewModelBase
     #region Constructors
     public AutoCharacterViewModel(AutoCharacterControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
-        return;
     }
 
     public AutoCharacterViewModel() : base()
     {
-        return;
     }
     #endregion
 
@@ -207,7 +205,6 @@ public class AutoCharacterViewModel : AutoCharacterViewModelBase
         cmdRotation = new CommandWithSenderAndArgument<AutoCharacterViewModel, float>(this, autoCharacterController.cmdRotation);
         cmdReload = new CommandWithSenderAndArgument<AutoCharacterViewModel, bool>(this, autoCharacterController.cmdReload);
         cmdFireRate = new CommandWithSenderAndArgument<AutoCharacterViewModel, bool>(this, autoCharacterController.cmdFireRate);
-        return;
     }
 
     /// <summary>
@@ -224,8 +221,7 @@ public class AutoCharacterViewModel : AutoCharacterViewModelBase
         stream.SerializeVector2("TargetPosition", TargetPosition);
         stream.SerializeBool("ReloadState", ReloadState);
         stream.SerializeFloat("FireRate", FireRate);
-        stream.SerializeFloat("Rotation", this.Rotation);
-        return;
+        stream.SerializeFloat("Rotation", Rotation);
     }
 
     public override void Read(ISerializerStream stream)
@@ -238,14 +234,12 @@ public class AutoCharacterViewModel : AutoCharacterViewModelBase
         TargetPosition = stream.DeserializeVector2("TargetPosition");
         ReloadState = stream.DeserializeBool("ReloadState");
         FireRate = stream.DeserializeFloat("FireRate");
-        this.Rotation = stream.DeserializeFloat("Rotation");
-        return;
+        Rotation = stream.DeserializeFloat("Rotation");
     }
 
     public override void Unbind()
     {
         base.Unbind();
-        return;
     }
 
     /// <summary>
@@ -260,7 +254,6 @@ public class AutoCharacterViewModel : AutoCharacterViewModelBase
         list.Add(new ViewModelPropertyInfo(_ReloadStateProperty, false, false, false, false));
         list.Add(new ViewModelPropertyInfo(_FireRateProperty, false, false, false, false));
         list.Add(new ViewModelPropertyInfo(_RotationProperty, false, false, false, false));
-        return;
     }
 
     /// <summary>
@@ -270,23 +263,18 @@ public class AutoCharacterViewModel : AutoCharacterViewModelBase
     protected override void FillCommands(List<ViewModelCommandInfo> list)
     {
         base.FillCommands(list);
-        List<ViewModelCommandInfo> fireList = list;
         ViewModelCommandInfo viewModelCommandInfo = new ViewModelCommandInfo("Fire", Fire);
         viewModelCommandInfo.ParameterType = typeof(void);
-        fireList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> rotationList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("cmdRotation", cmdRotation);
         viewModelCommandInfo.ParameterType = typeof(float);
-        rotationList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> reloadList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("cmdReload", cmdReload);
         viewModelCommandInfo.ParameterType = typeof(bool);
-        reloadList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> fireRateList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("cmdFireRate", cmdFireRate);
         viewModelCommandInfo.ParameterType = typeof(bool);
-        fireRateList.Add(viewModelCommandInfo);
-        return;
+        list.Add(viewModelCommandInfo);
     }
     #endregion
 }

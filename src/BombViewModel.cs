@@ -9,12 +9,10 @@ public class BombViewModel : BombViewModelBase
     #region Constructors
     public BombViewModel(BombControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
-        return;
     }
 
     public BombViewModel() : base()
     {
-        return;
     }
     #endregion
 
@@ -108,7 +106,6 @@ public class BombViewModel : BombViewModelBase
         MiniStun = new CommandWithSender<BombViewModel>(this, bombController.MiniStun);
         cmdTimeActive = new CommandWithSenderAndArgument<BombViewModel, float>(this, bombController.cmdTimeActive);
         cmdTimeStun = new CommandWithSenderAndArgument<BombViewModel, float>(this, bombController.cmdTimeStun);
-        return;
     }
 
     /// <summary>
@@ -120,7 +117,6 @@ public class BombViewModel : BombViewModelBase
         base.Write(stream);
         stream.SerializeFloat("TimeActive", TimeActive);
         stream.SerializeFloat("TimeStun", TimeStun);
-        return;
     }
 
     /// <summary>
@@ -132,13 +128,11 @@ public class BombViewModel : BombViewModelBase
         base.Read(stream);
         TimeActive = stream.DeserializeFloat("TimeActive");
         TimeStun = stream.DeserializeFloat("TimeStun");
-        return;
     }
 
     public override void Unbind()
     {
         base.Unbind();
-        return;
     }
 
     /// <summary>
@@ -149,7 +143,6 @@ public class BombViewModel : BombViewModelBase
         base.FillProperties(list);
         list.Add(new ViewModelPropertyInfo(_TimeActiveProperty, false, false, false, false));
         list.Add(new ViewModelPropertyInfo(_TimeStunProperty, false, false, false, false));
-        return;
     }
 
     /// <summary>
@@ -159,19 +152,15 @@ public class BombViewModel : BombViewModelBase
     protected override void FillCommands(List<ViewModelCommandInfo> list)
     {
         base.FillCommands(list);
-        List<ViewModelCommandInfo> miniStunList = list;
         ViewModelCommandInfo viewModelCommandInfo = new ViewModelCommandInfo("MiniStun", MiniStun);
         viewModelCommandInfo.ParameterType = typeof(void);
-        miniStunList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> timeActiveList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("cmdTimeActive", cmdTimeActive);
         viewModelCommandInfo.ParameterType = typeof(float);
-        timeActiveList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> timeStunList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("cmdTimeStun", cmdTimeStun);
         viewModelCommandInfo.ParameterType = typeof(float);
-        timeStunList.Add(viewModelCommandInfo);
-        return;
+        list.Add(viewModelCommandInfo);
     }
     #endregion
 }

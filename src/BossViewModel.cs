@@ -10,12 +10,10 @@ public class BossViewModel : BossViewModelBase
     #region Constructors
     public BossViewModel(BossControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
-        return;
     }
 
     public BossViewModel() : base()
     {
-        return;
     }
     #endregion
 
@@ -546,7 +544,6 @@ public class BossViewModel : BossViewModelBase
         StartBossSkillEnemyWave = new CommandWithSenderAndArgument<BossViewModel, float>(this, bossController.StartBossSkillEnemyWave);
         StartBossSkillMove = new CommandWithSenderAndArgument<BossViewModel, float>(this, bossController.StartBossSkillMove);
         cmdEndScene = new CommandWithSender<BossViewModel>(this, bossController.cmdEndScene);
-        return;
     }
 
     /// <summary>
@@ -576,7 +573,6 @@ public class BossViewModel : BossViewModelBase
         stream.SerializeBool("StopCheck", StopCheck);
         stream.SerializeBool("CheckCreateEnemyWave", CheckCreateEnemyWave);
         stream.SerializeBool("ChekcBossMove", ChekcBossMove);
-        return;
     }
 
     /// <summary>
@@ -606,13 +602,11 @@ public class BossViewModel : BossViewModelBase
         StopCheck = stream.DeserializeBool("StopCheck");
         CheckCreateEnemyWave = stream.DeserializeBool("CheckCreateEnemyWave");
         ChekcBossMove = stream.DeserializeBool("ChekcBossMove");
-        return;
     }
 
     public override void Unbind()
     {
         base.Unbind();
-        return;
     }
 
     /// <summary>
@@ -640,7 +634,6 @@ public class BossViewModel : BossViewModelBase
         list.Add(new ViewModelPropertyInfo(_StopCheckProperty, false, false, false, false));
         list.Add(new ViewModelPropertyInfo(_CheckCreateEnemyWaveProperty, false, false, false, false));
         list.Add(new ViewModelPropertyInfo(_ChekcBossMoveProperty, false, false, false, false));
-        return;
     }
 
     /// <summary>
@@ -650,51 +643,39 @@ public class BossViewModel : BossViewModelBase
     protected override void FillCommands(List<ViewModelCommandInfo> list)
     {
         base.FillCommands(list);
-        List<ViewModelCommandInfo> createEnemyWaveList = list;
         ViewModelCommandInfo viewModelCommandInfo = new ViewModelCommandInfo("CreateEnemyWave", CreateEnemyWave);
         viewModelCommandInfo.ParameterType = typeof(void);
-        createEnemyWaveList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> createTombStoneList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("CreateTombStone", CreateTombStone);
         viewModelCommandInfo.ParameterType = typeof(void);
-        createTombStoneList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> passLevelList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("PassLevel", PassLevel);
         viewModelCommandInfo.ParameterType = typeof(void);
-        passLevelList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> numbersMoveChangeList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("cmdNumbersMoveChange", cmdNumbersMoveChange);
         viewModelCommandInfo.ParameterType = typeof(int);
-        numbersMoveChangeList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> notPassLevelList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("NotPassLevel", NotPassLevel);
         viewModelCommandInfo.ParameterType = typeof(void);
-        notPassLevelList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> startBossSkillList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("StartBossSkill", StartBossSkill);
         viewModelCommandInfo.ParameterType = typeof(float);
-        startBossSkillList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> stopList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("Stop", Stop);
         viewModelCommandInfo.ParameterType = typeof(float);
-        stopList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> startBossSkillTombStoneList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("StartBossSkillTombStone", StartBossSkillTombStone);
         viewModelCommandInfo.ParameterType = typeof(float);
-        startBossSkillTombStoneList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> startBossSkillEnemyWaveList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("StartBossSkillEnemyWave", StartBossSkillEnemyWave);
         viewModelCommandInfo.ParameterType = typeof(float);
-        startBossSkillEnemyWaveList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> startBossSkillMoveList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("StartBossSkillMove", StartBossSkillMove);
         viewModelCommandInfo.ParameterType = typeof(float);
-        startBossSkillMoveList.Add(viewModelCommandInfo);
-        List<ViewModelCommandInfo> endSceneList = list;
+        list.Add(viewModelCommandInfo);
         viewModelCommandInfo = new ViewModelCommandInfo("cmdEndScene", cmdEndScene);
         viewModelCommandInfo.ParameterType = typeof(void);
-        endSceneList.Add(viewModelCommandInfo);
-        return;
+        list.Add(viewModelCommandInfo);
     }
     #endregion
 }
