@@ -32,8 +32,7 @@ public class ZombieGetterandSetter {
 	public static ZombieGetterandSetter Instance {
 		get {
 			if (_Instance == null) {
-				bool a = false;
-				_Instance = new ZombieGetterandSetter (a);
+				_Instance = new ZombieGetterandSetter (false);
 			}
 			return _Instance; 
 		}

@@ -12,7 +12,6 @@ public class ZombieSetSortingLayer : UnityEngine.MonoBehaviour
     #region Constructors
     public ZombieSetSortingLayer() : base()
     {
-        return;
     }
     #endregion
 
@@ -21,13 +20,11 @@ public class ZombieSetSortingLayer : UnityEngine.MonoBehaviour
     {
         // The children are collected once at start. Particle systems added later keep their own
         // layer.
-        particle = base.GetComponentsInChildren<UnityEngine.ParticleSystem>();
+        particle = GetComponentsInChildren<UnityEngine.ParticleSystem>();
         for (int i = 0; i < particle.Length; i++)
         {
             particle[i].renderer.sortingLayerName = SortingLayerName;
         }
-        
-        return;
     }
     #endregion
 }

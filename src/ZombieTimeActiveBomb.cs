@@ -16,7 +16,6 @@ public class ZombieTimeActiveBomb : UnityEngine.MonoBehaviour
     #region Constructors
     public ZombieTimeActiveBomb() : base()
     {
-        return;
     }
     #endregion
 
@@ -24,9 +23,7 @@ public class ZombieTimeActiveBomb : UnityEngine.MonoBehaviour
     private void Start()
     {
         AudioController.Play("DragBombCountdown");
-        base.StartCoroutine(this.WaitForActiveBomb());
-        
-        return;
+        StartCoroutine(WaitForActiveBomb());
     }
 
     private System.Collections.IEnumerator WaitForActiveBomb()
@@ -34,13 +31,11 @@ public class ZombieTimeActiveBomb : UnityEngine.MonoBehaviour
         // This wait uses scaled time, so it stalls while Time.timeScale is 0, for example while a
         // tutorial is up.
         yield return new UnityEngine.WaitForSeconds(CountdownTime);
-        UnityEngine.Object.Instantiate(BombPrefab, base.gameObject.transform.position, UnityEngine.Quaternion.identity);
+        UnityEngine.Object.Instantiate(BombPrefab, gameObject.transform.position, UnityEngine.Quaternion.identity);
         // The bomb is spawned before the placeholder is removed. Destroy takes effect at the end
         // of the frame, so the sound below still plays.
-        UnityEngine.Object.Destroy(base.gameObject);
+        UnityEngine.Object.Destroy(gameObject);
         AudioController.Play("GreenHit");
-
-        yield break;
     }
     #endregion
 }

@@ -15,7 +15,6 @@ public class ZombieTutBomb : UnityEngine.MonoBehaviour
     #region Constructors
     public ZombieTutBomb() : base()
     {
-        return;
     }
     #endregion
 
@@ -24,31 +23,26 @@ public class ZombieTutBomb : UnityEngine.MonoBehaviour
     {
         // The bomb button accepts taps only once this object has started.
         ButtonBombCollider.enabled = true;
-        return;
     }
 
     public void HideEffect()
     {
         Effect.SetActive(false);
-        return;
     }
 
     public void ShowBomb()
     {
         Bomb.SetActive(true);
-        return;
     }
 
     public void ShowEffect()
     {
         Effect.SetActive(true);
-        return;
     }
 
     public void HideBomb()
     {
         Bomb.SetActive(false);
-        return;
     }
 
     /// <summary>
@@ -65,7 +59,6 @@ public class ZombieTutBomb : UnityEngine.MonoBehaviour
 
         TweenScaleSprite.ResetToBeginning();
         TweenScaleSprite.PlayForward();
-        return;
     }
     #endregion
 }

@@ -11,7 +11,6 @@ public class ZombieTuttorialShoot : UnityEngine.MonoBehaviour
     #region Constructors
     public ZombieTuttorialShoot() : base()
     {
-        return;
     }
     #endregion
 
@@ -19,7 +18,6 @@ public class ZombieTuttorialShoot : UnityEngine.MonoBehaviour
     public void EnableCollider()
     {
         ButtonCollider.enabled = true;
-        return;
     }
 
     /// <summary>
@@ -35,9 +33,7 @@ public class ZombieTuttorialShoot : UnityEngine.MonoBehaviour
         // The pause button was turned off while the tutorial was up.
         ColliderButtonPause.enabled = true;
 
-        UnityEngine.Object.Destroy(base.gameObject);
-
-        return;
+        UnityEngine.Object.Destroy(gameObject);
     }
     #endregion
 }

@@ -19,7 +19,6 @@ public class ZombieTuttorialSkill : UnityEngine.MonoBehaviour
     #region Constructors
     public ZombieTuttorialSkill() : base()
     {
-        return;
     }
     #endregion
 
@@ -37,29 +36,26 @@ public class ZombieTuttorialSkill : UnityEngine.MonoBehaviour
             
             // The subscription is disposed together with this game object. If the object is
             // destroyed before the delay ends, the tutorial never appears.
-            ViewBindings.DisposeWith(ObservableExtensions.Subscribe<long>(Observable.Timer(System.TimeSpan.FromSeconds((double)TimeToShowTut)), new System.Action<long>((long _) =>
-            { 
+            ViewBindings.DisposeWith(Observable.Timer(System.TimeSpan.FromSeconds(TimeToShowTut)).Subscribe(_ =>
+            {
                 // Freezes play. ZombieTuttorialShoot.DestroyGameObj sets the time scale back to 1.
                 UnityEngine.Time.timeScale = 0f;
 
                 ColliderButtonPause.enabled = false;
 
-                this.Background.SetActive(true);
-                this.TutPrefab.SetActive(true);
+                Background.SetActive(true);
+                TutPrefab.SetActive(true);
 
                 // The flag is saved only when the tutorial actually appears, so leaving before the
                 // delay ends shows it again next time.
                 UnityEngine.PlayerPrefs.SetInt(KEYSave, 1);
-                return; }
-            )), this.gameObject);
+            }), gameObject);
         }
         else 
         {
             // Already seen, so the tutorial object is removed instead of being kept hidden.
-            UnityEngine.Object.Destroy(this.TutPrefab);
+            UnityEngine.Object.Destroy(TutPrefab);
         }
-        
-        return;
     }
     #endregion
 }
