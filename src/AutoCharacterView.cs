@@ -45,7 +45,7 @@ public class AutoCharacterView : AutoCharacterViewViewBase
 				// shot.
 				BoxColliderDetect.center = new Vector2 (-3,-8);
 				if (bossView) {
-					movement = bossView.gameObject.transform.position - base.gameObject.transform.position;
+					movement = bossView.gameObject.transform.position - gameObject.transform.position;
 					movement.Normalize ();
 					// The 0.2 added to y tilts the aim slightly above the boss's pivot.
 					angle = Mathf.Atan2 (movement.y + 0.2f, movement.x) * Mathf.Rad2Deg;

@@ -63,7 +63,7 @@ public abstract class AutoCharacterViewBase : ViewBase
         t.FireRateState = this._FireRateState;
         // A missing Gun view, or one whose model is not a GunViewModel, leaves Gun null instead of
         // throwing.
-        t.Gun = this._Gun != null ? this._Gun.ViewModelObject as GunViewModel : default(GunViewModel);
+        t.Gun = this._Gun != null ? this._Gun.ViewModelObject as GunViewModel : null;
         t.TargetPosition = this._TargetPosition;
         t.ReloadState = this._ReloadState;
         t.FireRate = this._FireRate;
@@ -72,18 +72,18 @@ public abstract class AutoCharacterViewBase : ViewBase
     
     public virtual void ExecuteFire()
     {
-        ExecuteCommand((AutoCharacter).Fire);
+        ExecuteCommand(AutoCharacter.Fire);
     }
     public virtual void ExecutecmdRotation(float arg)
     {
-        ExecuteCommand((AutoCharacter).cmdRotation, arg);
+        ExecuteCommand(AutoCharacter.cmdRotation, arg);
     }
     public virtual void ExecutecmdReload(bool arg)
     {
-        ExecuteCommand((AutoCharacter).cmdReload, arg);
+        ExecuteCommand(AutoCharacter.cmdReload, arg);
     }
     public virtual void ExecutecmdFireRate(bool arg)
     {
-        ExecuteCommand((AutoCharacter).cmdFireRate, arg);
+        ExecuteCommand(AutoCharacter.cmdFireRate, arg);
     }
 }

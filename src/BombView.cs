@@ -47,15 +47,15 @@ public class BombView : BombViewViewBase
 		CircleColliderBomb.radius = CircleColliderBomb.radius + (CircleColliderBomb.radius * Bomb.Range / 100);
 
 		// The bomb lives 1.2 seconds, so it only damages what enters its trigger in that window.
-		UnityEngine.Object.Destroy (base.gameObject, 1.2f);	
+		UnityEngine.Object.Destroy (gameObject, 1.2f);	
 	}
 
 	public override void Bind ()
 	{
 		base.Bind ();
 
-		ExtendedCollisionBinding.BindViewTrigger2DWith <EnemyView> (this, CollisionEventType.Enter, (bombView) => {
-			EnemyView impactEnemyView = bombView.collider2D.gameObject.GetView<EnemyView> ();
+		ExtendedCollisionBinding.BindViewTrigger2DWith <EnemyView> (this, CollisionEventType.Enter, (enemyView) => {
+			EnemyView impactEnemyView = enemyView.collider2D.gameObject.GetView<EnemyView> ();
 			impactEnemyView.ExecuteApplyDamage (Bomb.Damage);
 			if (ZombieSaveGame.InstanceUpgrade.BombMiniStun == 1) {
 				impactEnemyView.ExecuteStop (Bomb.TimeStun);

@@ -176,7 +176,7 @@ public class BossView : BossViewViewBase
 				intervalMove = Observable.Interval (TimeSpan.FromMilliseconds (10))
 					.Subscribe (l => {
 					// Moves left every 10 ms, scaled by speed, so a stopped boss stays in place.
-					base.gameObject.transform.Translate ((-Vector3.right * speed) * Time.deltaTime);
+					gameObject.transform.Translate ((-Vector3.right * speed) * Time.deltaTime);
 				});
 				
 				intervalMove.DisposeWith (gameObject);
@@ -281,7 +281,7 @@ public class BossView : BossViewViewBase
 					.Subscribe (l => {
 					// Tombstone appears 3 units left of the boss, one second after the summon
 					// animation starts.
-					UnityEngine.Object.Instantiate (TombStonePrefab, new Vector3 (base.transform.position.x - 3, base.transform.position.y, base.transform.position.z), Quaternion.identity);
+					UnityEngine.Object.Instantiate (TombStonePrefab, new Vector3 (transform.position.x - 3, transform.position.y, transform.position.z), Quaternion.identity);
 				}).DisposeWith (gameObject);
 			}).DisposeWith (gameObject);
 		}

@@ -111,7 +111,7 @@ public abstract class BossViewBase : DamageadbleViewBase
         t.ShouldMove = this._ShouldMove;
         // A missing level manager view, or one holding another model type, leaves
         // PlaySystemLevelManager null rather than throwing.
-        t.PlaySystemLevelManager = this._PlaySystemLevelManager != null ? this._PlaySystemLevelManager.ViewModelObject as PlaySystemLevelManagerViewModel : default(PlaySystemLevelManagerViewModel);
+        t.PlaySystemLevelManager = this._PlaySystemLevelManager != null ? this._PlaySystemLevelManager.ViewModelObject as PlaySystemLevelManagerViewModel : null;
         t.NumbersMove = this._NumbersMove;
         t.NotPassLevelChange = this._NotPassLevelChange;
         t.TimeMove = this._TimeMove;
@@ -126,49 +126,49 @@ public abstract class BossViewBase : DamageadbleViewBase
     
     public virtual void ExecuteCreateEnemyWave()
     {
-        ExecuteCommand((Boss).CreateEnemyWave);
+        ExecuteCommand(Boss.CreateEnemyWave);
     }
     public virtual void ExecuteCreateTombStone()
     {
-        ExecuteCommand((Boss).CreateTombStone);
+        ExecuteCommand(Boss.CreateTombStone);
     }
     public virtual void ExecutePassLevel()
     {
-        ExecuteCommand((Boss).PassLevel);
+        ExecuteCommand(Boss.PassLevel);
     }
     public virtual void ExecutecmdNumbersMoveChange(int arg)
     {
-        ExecuteCommand((Boss).cmdNumbersMoveChange, arg);
+        ExecuteCommand(Boss.cmdNumbersMoveChange, arg);
     }
     public virtual void ExecuteNotPassLevel()
     {
-        ExecuteCommand((Boss).NotPassLevel);
+        ExecuteCommand(Boss.NotPassLevel);
     }
     /// <summary>
     /// The float goes to the model command unchanged, with no range check in this view.
     /// </summary>
     public virtual void ExecuteStartBossSkill(float arg)
     {
-        ExecuteCommand((Boss).StartBossSkill, arg);
+        ExecuteCommand(Boss.StartBossSkill, arg);
     }
     public virtual void ExecuteStop(float arg)
     {
-        ExecuteCommand((Boss).Stop, arg);
+        ExecuteCommand(Boss.Stop, arg);
     }
     public virtual void ExecuteStartBossSkillTombStone(float arg)
     {
-        ExecuteCommand((Boss).StartBossSkillTombStone, arg);
+        ExecuteCommand(Boss.StartBossSkillTombStone, arg);
     }
     public virtual void ExecuteStartBossSkillEnemyWave(float arg)
     {
-        ExecuteCommand((Boss).StartBossSkillEnemyWave, arg);
+        ExecuteCommand(Boss.StartBossSkillEnemyWave, arg);
     }
     public virtual void ExecuteStartBossSkillMove(float arg)
     {
-        ExecuteCommand((Boss).StartBossSkillMove, arg);
+        ExecuteCommand(Boss.StartBossSkillMove, arg);
     }
     public virtual void ExecutecmdEndScene()
     {
-        ExecuteCommand((Boss).cmdEndScene);
+        ExecuteCommand(Boss.cmdEndScene);
     }
 }

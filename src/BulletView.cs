@@ -22,7 +22,7 @@ public class BulletView : BulletViewViewBase
 
 		// A bullet is removed once its health drops to 1 or below.
 		if (value <= 1f) {
-			UnityEngine.Object.Destroy (base.gameObject);
+			UnityEngine.Object.Destroy (gameObject);
 		}
 	}
 
@@ -31,7 +31,6 @@ public class BulletView : BulletViewViewBase
 		base.Awake ();
 		
 		ZombieGameConfig zombieGameConfig = ZombieGameConfig.Instance ();
-		System.Random rnd = random;
 
 		ExecuteUpdateDamage (zombieGameConfig.RedDamage);
 
@@ -46,19 +45,19 @@ public class BulletView : BulletViewViewBase
 		if (ZombieSaveGame.InstanceTeamInfo.RedSpecial >= 1) {
 
 			// Random.Next excludes the upper bound, so the roll is 1 to 99.
-			int vitri = rnd.Next (1, 100);	
+			int checkStun = random.Next (1, 100);	
 			int checkValue = zombieGameConfig.RedSpecialPercent;
 			for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedSpecial; i++) {				
 				// The stun chance compounds per level, with integer division truncating each step.
 				checkValue += checkValue * zombieGameConfig.ValueRedSpecialPercentUpgrade / 100;			
 			}
-			if (vitri <= checkValue) {				
+			if (checkStun <= checkValue) {				
 				miniStun = true;
 			} 
 
 		}
 
-		int checkCrit = rnd.Next (1, 100);	
+		int checkCrit = random.Next (1, 100);	
 		// Each crit upgrade point adds its config value times 12 percent to CritChance.
 		if (checkCrit <= CritChance + (ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange * zombieGameConfig.ValueIncreseCritChangeUpgrade * 12f / 100f )) {
 			// Adds 1.5 times the damage, giving a total of 2.5 times.
@@ -75,7 +74,7 @@ public class BulletView : BulletViewViewBase
 		// The bullet flies along its own right axis, so the shooter must rotate it before Start.
 		rigidbody2D.velocity = transform.right * _Velocity;
 		
-		UnityEngine.Object.Destroy (base.gameObject, 5.0f);
+		UnityEngine.Object.Destroy (gameObject, 5.0f);
 
 	}
 
@@ -90,10 +89,10 @@ public class BulletView : BulletViewViewBase
 				EnemyView impactEnemyView = enemyView.collider2D.gameObject.GetView<EnemyView> ();
 				// The mini stun stops the enemy for 500 ms.
 				impactEnemyView.ExecuteStop (500);
-				UnityEngine.Object.Instantiate (MiniStun, base.gameObject.transform.position, Quaternion.identity);
+				UnityEngine.Object.Instantiate (MiniStun, gameObject.transform.position, Quaternion.identity);
 			}
 			if (checkEffectCrit) {
-				UnityEngine.Object.Instantiate (EffectCrit, base.gameObject.transform.position, Quaternion.identity);
+				UnityEngine.Object.Instantiate (EffectCrit, gameObject.transform.position, Quaternion.identity);
 			}
 		});
 
@@ -116,7 +115,7 @@ public class BulletView : BulletViewViewBase
 	{
 		yield return new WaitForSeconds (0.01f);
 		rigidbody2D.velocity = transform.right * _Velocity;
-		UnityEngine.Object.Destroy (base.gameObject, 5.0f);
+		UnityEngine.Object.Destroy (gameObject, 5.0f);
 		
 	}
 }

@@ -58,7 +58,7 @@ public abstract class EnemySkillViewBase : ViewBase
     
     public virtual void ExecuteActiveSkill()
     {
-        ExecuteCommand((EnemySkill).ActiveSkill);
+        ExecuteCommand(EnemySkill.ActiveSkill);
     }
     /// <summary>
     /// This overload takes no arguments, so the one-argument call inside it resolves to the
@@ -66,6 +66,6 @@ public abstract class EnemySkillViewBase : ViewBase
     /// </summary>
     public virtual void ExecuteCommand()
     {
-        ExecuteCommand((EnemySkill).Command);
+        ExecuteCommand(EnemySkill.Command);
     }
 }

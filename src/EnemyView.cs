@@ -47,7 +47,7 @@ public class EnemyView : EnemyViewViewBase
 		base.HealthChanged (value);
 
 		if (value <= 0) {
-			UnityEngine.Object.Destroy (base.gameObject);
+			UnityEngine.Object.Destroy (gameObject);
 		}
 	}
 

@@ -12,7 +12,7 @@ public class TombStoneView : TombStoneViewViewBase
 		base.HealthChanged (value);
 
 		if (value <= 0) {
-			UnityEngine.Object.Destroy (base.gameObject);
+			UnityEngine.Object.Destroy (gameObject);
 		}
 	}
 
@@ -20,6 +20,6 @@ public class TombStoneView : TombStoneViewViewBase
 	{
 		base.Bind ();
 
-		this.BindCommandExecuted (TombStone.cmdLifeEnd, () => UnityEngine.Object.Destroy (base.gameObject));
+		this.BindCommandExecuted (TombStone.cmdLifeEnd, () => UnityEngine.Object.Destroy (gameObject));
 	}
 }
